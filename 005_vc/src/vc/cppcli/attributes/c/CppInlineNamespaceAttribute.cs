@@ -1,0 +1,20 @@
+using System;
+
+namespace vc.cppcli.attributes.c
+{
+    /// <summary>
+    /// AllowMultiple lets an assembly carry this attribute once per name.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
+    internal class CppInlineNamespaceAttribute : Attribute
+    {
+        /// <summary>
+        /// The argument is not stored; only the attribute's presence matters.
+        /// </summary>
+        public CppInlineNamespaceAttribute(string A_0)
+            : base()
+        {
+
+        }
+    }
+}
