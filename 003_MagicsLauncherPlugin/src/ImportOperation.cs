@@ -65,7 +65,7 @@ namespace Magics.Launcher.Plugin {
 
 				// Add the input files
 				foreach (String file in strFilenames)
-					args.Add(String.Format("\"{0}\"", file));
+					args.Add(file);
 				// Add if any, the input file
 				if (!String.IsNullOrEmpty(strFilename))
 					args.Add(strFilename);
