@@ -10,7 +10,7 @@ namespace Magics.BuildProcessors.c
         private string mp_job_name;
         private string mp_title;
         private string mp_output_directory;
-        private std.StringVector* mp_temporary_files;
+        private std.vector_String_p._Myvec* mp_temporary_files;
 
         public void Show()
         {
@@ -37,20 +37,20 @@ namespace Magics.BuildProcessors.c
             {
                 ip_e.FilePaths = new[] { _GenerateInput(ip_e.FormatId) };
                 ip_e.Handled = true;
-                NativeHelpers.OnInputRequestHandled(ip_e);
+                PrintFormats.ReportInputProvided(ip_e);
             }
         }
 
         private void DestroyTemporaryFiles()
         {
-            std.StringVector* temporary_files = this.mp_temporary_files;
+            std.vector_String_p._Myvec* temporary_files = this.mp_temporary_files;
             // A null pointer means there is no list to free.
             if (temporary_files != null)
             {
                 // The vector's contents are destroyed before its own memory is released, because
                 // deleting it first would leave the contents unreachable.
-                NativeHelpers.DestroyStringVector(temporary_files);
-                NativeHelpers.Delete((void*)temporary_files);
+                std.vector_String_p.Destruct(temporary_files);
+                NativeMemory.Delete((void*)temporary_files, 24ul);
             }
         }
 
