@@ -124,6 +124,16 @@ namespace Streamics
 					Streamics.Module1.bvd(this.mp_parent, i_guid_list);
 					GC.KeepAlive(this);
 				}
+				/// <summary>
+				/// The native side makes one for its Impl; the communicator it owns calls back into it
+				/// on the creating thread's dispatcher.
+				/// </summary>
+				public ManagedCommunication(eRPCommunicator.Impl* ip_parent)
+				{
+					this.mp_parent = ip_parent;
+					this.mp_erp_lib = new msclr.auto_handle();
+					this.mp_erp_lib.reset(new Nordeno.eRP.Magics.Communication.eRPCommunicator(this, System.Windows.Threading.Dispatcher.CurrentDispatcher));
+				}
 				[System.Runtime.CompilerServices.SpecialName]
 				public Nordeno.eRP.Magics.Communication.eRPCommunicator op_MemberSelection()
 				{

@@ -1,0 +1,75 @@
+using Nordeno.eRP.Magics.Communication.ServiceV90;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+
+namespace Streamics
+{
+	/// <summary>
+	/// Magics' handlers for the eRP communicator. The work behind them (loading parts and platforms,
+	/// selection, the main window) belongs to the rest of Magics, which is not here: these stand-ins
+	/// report each call, its parent pointer and its data through Trace.
+	/// </summary>
+	internal static unsafe class Module1
+	{
+		private static void Report(eRPCommunicator.Impl* ip_parent, string i_call, string i_data)
+		{
+			Trace.WriteLine(string.Format("{0} (parent 0x{1:x}): {2}", i_call, (long)ip_parent, i_data));
+		}
+
+		private static string Join<T>(IEnumerable<T> i_items)
+		{
+			return i_items == null ? "none" : string.Join(", ", i_items);
+		}
+
+		// OnPartCommitted
+		internal static void bvb(eRPCommunicator.Impl* ip_parent, int i_id, string i_guid, string i_path, long i_syncobject)
+		{
+			Report(ip_parent, "OnPartCommitted", string.Format("id {0}, guid {1}, path {2}, sync object 0x{3:x}", i_id, i_guid, i_path, i_syncobject));
+		}
+
+		// LoadParts
+		internal static void bve(eRPCommunicator.Impl* ip_parent, List<PartInfo> i_part_list, PartLoadSetting i_scene, PartMemorySetting i_memory_mode)
+		{
+			Report(ip_parent, "LoadParts", string.Format("{0} in {1}, {2}", Join(i_part_list?.Select(p => p.File)), i_scene, i_memory_mode));
+		}
+
+		// LoadPlatform
+		internal static void bvi(eRPCommunicator.Impl* ip_parent, PlatformInfo i_info)
+		{
+			Report(ip_parent, "LoadPlatform", i_info == null ? "no platform info" : i_info.PlatformFile);
+		}
+
+		// OnPlatformCommitted
+		internal static void bvh(eRPCommunicator.Impl* ip_parent, int i_id, long i_syncobject)
+		{
+			Report(ip_parent, "OnPlatformCommitted", string.Format("id {0}, sync object 0x{1:x}", i_id, i_syncobject));
+		}
+
+		// BringWindowToFront
+		internal static void buz(eRPCommunicator.Impl* ip_parent)
+		{
+			Report(ip_parent, "BringWindowToFront", "main window");
+		}
+
+		// GetClientInfo: the client name the eRP server knows Magics by
+		internal static string bva(eRPCommunicator.Impl* ip_parent)
+		{
+			Report(ip_parent, "GetClientInfo", "Magics");
+			return "Magics";
+		}
+
+		// SelectParts
+		internal static void bvc(eRPCommunicator.Impl* ip_parent, List<Guid> i_guid_list)
+		{
+			Report(ip_parent, "SelectParts", Join(i_guid_list));
+		}
+
+		// SelectVirtualParts
+		internal static void bvd(eRPCommunicator.Impl* ip_parent, List<Guid> i_guid_list)
+		{
+			Report(ip_parent, "SelectVirtualParts", Join(i_guid_list));
+		}
+	}
+}
