@@ -1,3 +1,4 @@
+// Stand-in handlers for the rest of Magics, which is not here (see the class summary).
 using Nordeno.eRP.Magics.Communication.ServiceV90;
 using System;
 using System.Collections.Generic;
