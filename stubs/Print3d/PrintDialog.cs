@@ -50,36 +50,27 @@ namespace Print3d
         }
 
         /// <summary>
-        /// Hubs are asked in the order they opened, until one handles the request.
+        /// The open hubs, in the order they opened.
         /// </summary>
-        private static bool Raise<T>(object sender, T e, Func<JobIOHub, EventHandler<T>> handler, Func<T, bool> handled)
+        internal static JobIOHub[] OpenHubs
         {
-            JobIOHub[] hubs;
-            lock (_openHubs)
+            get
             {
-                hubs = _openHubs.ToArray();
-            }
-
-            foreach (var hub in hubs)
-            {
-                handler(hub)?.Invoke(sender, e);
-                if (handled(e))
+                lock (_openHubs)
                 {
-                    return true;
+                    return _openHubs.ToArray();
                 }
             }
-
-            return false;
         }
 
-        internal static bool RaiseInputRequested(object sender, JobInputRequestedEventArgs e)
+        internal void OnInputRequested(object sender, JobInputRequestedEventArgs e)
         {
-            return Raise(sender, e, h => h.InputRequested, a => a.Handled);
+            InputRequested?.Invoke(sender, e);
         }
 
-        internal static bool RaiseOutputApplied(object sender, JobOutputAppliedEventArgs e)
+        internal void OnOutputApplied(object sender, JobOutputAppliedEventArgs e)
         {
-            return Raise(sender, e, h => h.OutputApplied, a => a.Handled);
+            OutputApplied?.Invoke(sender, e);
         }
     }
 
@@ -106,22 +97,19 @@ namespace Print3d
         public void Show()
         {
             var queueId = new Guid(QueueId);
-            var manager = new Manager();
-            var queue = manager.GetQueues().FirstOrDefault(q => q.Id == queueId);
-            manager.Disconnect();
-            if (queue == null)
-            {
-                throw new InvalidOperationException(string.Format("Cannot locate the queue {0}.", queueId));
-            }
-
-            var driver = queue.Driver;
+            var driver = new Manager().GetQueues().First(q => q.Id == queueId).Driver;
             if (driver == null)
             {
                 return;
             }
 
+            // Hubs are asked in the order they opened, until one handles the request.
             var input = new JobInputRequestedEventArgs { FormatId = driver.InputFormat };
-            if (!JobIOHub.RaiseInputRequested(this, input) || input.FilePaths == null)
+            foreach (var hub in JobIOHub.OpenHubs.TakeWhile(h => !input.Handled))
+            {
+                hub.OnInputRequested(this, input);
+            }
+            if (!input.Handled)
             {
                 return;
             }
@@ -138,7 +126,10 @@ namespace Print3d
             }
 
             var output = new JobOutputAppliedEventArgs { FormatId = driver.OutputFormat, FilePaths = new[] { outputPath } };
-            JobIOHub.RaiseOutputApplied(this, output);
+            foreach (var hub in JobIOHub.OpenHubs.TakeWhile(h => !output.Handled))
+            {
+                hub.OnOutputApplied(this, output);
+            }
         }
     }
 }

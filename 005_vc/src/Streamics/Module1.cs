@@ -19,11 +19,6 @@ namespace Streamics
 			Trace.WriteLine(string.Format("{0} (parent 0x{1:x}): {2}", i_call, (long)ip_parent, i_data));
 		}
 
-		private static string Join<T>(IEnumerable<T> i_items)
-		{
-			return i_items == null ? "none" : string.Join(", ", i_items);
-		}
-
 		// OnPartCommitted
 		internal static void bvb(eRPCommunicator.Impl* ip_parent, int i_id, string i_guid, string i_path, long i_syncobject)
 		{
@@ -33,13 +28,13 @@ namespace Streamics
 		// LoadParts
 		internal static void bve(eRPCommunicator.Impl* ip_parent, List<PartInfo> i_part_list, PartLoadSetting i_scene, PartMemorySetting i_memory_mode)
 		{
-			Report(ip_parent, "LoadParts", string.Format("{0} in {1}, {2}", Join(i_part_list?.Select(p => p.File)), i_scene, i_memory_mode));
+			Report(ip_parent, "LoadParts", string.Format("{0} in {1}, {2}", string.Join(", ", i_part_list.Select(p => p.File)), i_scene, i_memory_mode));
 		}
 
 		// LoadPlatform
 		internal static void bvi(eRPCommunicator.Impl* ip_parent, PlatformInfo i_info)
 		{
-			Report(ip_parent, "LoadPlatform", i_info == null ? "no platform info" : i_info.PlatformFile);
+			Report(ip_parent, "LoadPlatform", i_info.PlatformFile);
 		}
 
 		// OnPlatformCommitted
@@ -64,13 +59,13 @@ namespace Streamics
 		// SelectParts
 		internal static void bvc(eRPCommunicator.Impl* ip_parent, List<Guid> i_guid_list)
 		{
-			Report(ip_parent, "SelectParts", Join(i_guid_list));
+			Report(ip_parent, "SelectParts", string.Join(", ", i_guid_list));
 		}
 
 		// SelectVirtualParts
 		internal static void bvd(eRPCommunicator.Impl* ip_parent, List<Guid> i_guid_list)
 		{
-			Report(ip_parent, "SelectVirtualParts", Join(i_guid_list));
+			Report(ip_parent, "SelectVirtualParts", string.Join(", ", i_guid_list));
 		}
 	}
 }
