@@ -82,11 +82,12 @@ namespace Magics.Launcher.Plugin {
 				foreach(String a in args)
 					process.StartInfo.Arguments += String.Format("\"{0}\" ", a);
 				process.StartInfo.Arguments += " -lp";
-				process.StartInfo.RedirectStandardOutput = true;
-				process.StartInfo.RedirectStandardError = true;
+				process.StartInfo.RedirectStandardOutput = false;
+				process.StartInfo.RedirectStandardError = false;
 				process.StartInfo.UseShellExecute = false;
 				process.StartInfo.WindowStyle = ProcessWindowStyle.Maximized;
 				process.Start();
+				process.Dispose();
 			}
 			);
 			// The work runs on a thread-pool thread through the delegate's BeginInvoke; EndProcess
@@ -170,6 +171,7 @@ namespace Magics.Launcher.Plugin {
 					Files = files
 				};
 				client.Send(parameters);
+				client.Close();
 				return true;
 			}
 		}

@@ -1242,9 +1242,9 @@ internal partial class Module1
             PrintPartParameters(partInfo.PartParameters);
             PrintSupportParameters(partInfo.SupportParameters);
             System.Diagnostics.Debug.WriteLine(string.Format("Has Ordered Part ID = {0}", partInfo.OrderedPartId.HasValue));
-            System.Diagnostics.Debug.WriteLine(string.Format("Ordered Part ID = {0}", partInfo.OrderedPartId.Value));
+            System.Diagnostics.Debug.WriteLine(string.Format("Ordered Part ID = {0}", partInfo.OrderedPartId));
             System.Diagnostics.Debug.WriteLine(string.Format("Has Quoted Part ID = {0}", partInfo.QuotedPartId.HasValue));
-            System.Diagnostics.Debug.WriteLine(string.Format("Quoted Part ID = {0}", partInfo.QuotedPartId.Value));
+            System.Diagnostics.Debug.WriteLine(string.Format("Quoted Part ID = {0}", partInfo.QuotedPartId));
             // The same value is written in hex and then in decimal, so 255 prints as "0xff(255)".
             // The x format needs an integral value.
             System.Diagnostics.Debug.WriteLine(string.Format("SyncObject = 0x{0:x}({0})", partInfo.SyncObject));

@@ -50,7 +50,7 @@ namespace Magics
 
 		private static void Main(String[] args)
 		{
-			// Mono's named-pipe listener writes to the console, which the plug-in redirects and never reads
+			// Mono's named-pipe listener writes to the console, which this program shares with the plug-in's host
 			Console.SetOut(TextWriter.Null);
 			foreach (String arg in args)
 				Log("arg", arg);

@@ -45,13 +45,13 @@ namespace Magics.Tests
         }
 
         [Fact]
-        public void C_AnswersARequestInItsQueuesFormat()
+        public void C_ProvidesTheInput_DisposeDeletesIt()
         {
-            var shower = new CShower(TestQueues.OwnFormat, mp_data_set, "Job", "Title", m_folder);
+            var shower = new CShower(TestQueues.Native, mp_data_set, "Job", "Title", m_folder);
             shower.Show();
 
             var input = Assert.Single(Directory.GetFiles(m_folder, "*.input"));
-            Assert.StartsWith("# job input, format " + TestQueues.OwnFormat, File.ReadAllText(input));
+            Assert.StartsWith("# job input, format " + Stl, File.ReadAllText(input));
             Assert.Empty(mp_data_set->OutputFiles);
             shower.Dispose();
             Assert.False(File.Exists(input));
@@ -61,7 +61,7 @@ namespace Magics.Tests
         public void AFormatMagicsDoesNotProduce_IsLeftUnhandled()
         {
             new AdaptersShower(TestQueues.Emulated, mp_data_set, "Job", "Title", m_folder).Show();
-            new CShower(TestQueues.Native, mp_data_set, "Job", "Title", m_folder).Show();
+            new CShower(TestQueues.Emulated, mp_data_set, "Job", "Title", m_folder).Show();
 
             Assert.Empty(Directory.GetFiles(m_folder));
         }

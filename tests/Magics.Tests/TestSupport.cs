@@ -15,7 +15,6 @@ namespace Magics.Tests
         public static readonly Guid NoDriver = new Guid("7e570000-0000-4000-8000-000000000003");
         public static readonly Guid UnknownDriver = new Guid("7e570000-0000-4000-8000-000000000004");
         public static readonly Guid MeshSupported = new Guid("7e570000-0000-4000-8000-000000000005");
-        public static readonly Guid OwnFormat = new Guid("7e570000-0000-4000-8000-000000000006");
         public static readonly Guid OtherOutput = new Guid("7e570000-0000-4000-8000-000000000007");
 
         static TestQueues()

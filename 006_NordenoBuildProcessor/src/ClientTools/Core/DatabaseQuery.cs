@@ -119,7 +119,7 @@ namespace Nordeno.BuildProcessor.ClientTools.Core
         private static void SaveToFile<T>(string outputPath, T capabilities)
         {
             var directoryName = System.IO.Path.GetDirectoryName(outputPath);
-            if (directoryName == null)
+            if (string.IsNullOrEmpty(directoryName))
             {
                 return;
             }

@@ -40,11 +40,20 @@ namespace Nordeno.BuildProcessor.ClientTools.Core
                 },
             };
 
-            query.Execute();
+            try
+            {
+                query.Execute();
+            }
+            catch
+            {
+                File.Delete(query.RequestItems.First().OutputPath);
+                throw;
+            }
             var results = query.ResultItems.ToList();
 
             if (!results.Any(i => i.ItemType == capsType))
             {
+                File.Delete(query.RequestItems.First().OutputPath);
                 return null;
             }
 

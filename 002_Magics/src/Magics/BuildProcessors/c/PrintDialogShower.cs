@@ -31,9 +31,9 @@ namespace Magics.BuildProcessors.c
 
         private void _HandleInputRequested(object ip_sender, JobInputRequestedEventArgs ip_e)
         {
-            // Only requests whose format id matches this queue's id are answered; all others are
-            // left unhandled.
-            if (this.m_queue_id == ip_e.FormatId)
+            // Only input formats that PrintFormats accepts are answered; all others are left
+            // unhandled.
+            if (PrintFormats.IsInputFormat(ip_e.FormatId))
             {
                 ip_e.FilePaths = new[] { _GenerateInput(ip_e.FormatId) };
                 ip_e.Handled = true;
