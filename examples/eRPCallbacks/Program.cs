@@ -15,7 +15,7 @@ namespace eRPCallbacks
 	{
 		private static void Main()
 		{
-			Trace.Listeners.Add(new o.ConnectionTraceListener());
+			Trace.Listeners.Add(new Streamics.ConnectionTraceListener());
 			Streamics.eRPCommunicator.Impl* parent = (Streamics.eRPCommunicator.Impl*)Marshal.AllocHGlobal(40);
 			var communication = new Streamics.eRPCommunicator.Impl.ManagedCommunication(parent);
 			IServiceCallback callback = communication;

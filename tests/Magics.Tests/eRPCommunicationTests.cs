@@ -81,7 +81,7 @@ namespace Magics.Tests
         {
             var console = Console.Out;
             var output = new StringWriter();
-            var listener = new o.ConnectionTraceListener();
+            var listener = new Streamics.ConnectionTraceListener();
             Console.SetOut(output);
             Trace.Listeners.Add(listener);
             try

@@ -19,51 +19,44 @@ namespace Streamics
 			Trace.WriteLine(string.Format("{0} (parent 0x{1:x}): {2}", i_call, (long)ip_parent, i_data));
 		}
 
-		// OnPartCommitted
-		internal static void bvb(eRPCommunicator.Impl* ip_parent, int i_id, string i_guid, string i_path, long i_syncobject)
+		internal static void OnPartCommitted(eRPCommunicator.Impl* ip_parent, int i_id, string i_guid, string i_path, long i_syncobject)
 		{
 			Report(ip_parent, "OnPartCommitted", string.Format("id {0}, guid {1}, path {2}, sync object 0x{3:x}", i_id, i_guid, i_path, i_syncobject));
 		}
 
-		// LoadParts
-		internal static void bve(eRPCommunicator.Impl* ip_parent, List<PartInfo> i_part_list, PartLoadSetting i_scene, PartMemorySetting i_memory_mode)
+		internal static void LoadParts(eRPCommunicator.Impl* ip_parent, List<PartInfo> i_part_list, PartLoadSetting i_scene, PartMemorySetting i_memory_mode)
 		{
 			Report(ip_parent, "LoadParts", string.Format("{0} in {1}, {2}", string.Join(", ", i_part_list.Select(p => p.File)), i_scene, i_memory_mode));
 		}
 
-		// LoadPlatform
-		internal static void bvi(eRPCommunicator.Impl* ip_parent, PlatformInfo i_info)
+		internal static void LoadPlatform(eRPCommunicator.Impl* ip_parent, PlatformInfo i_info)
 		{
 			Report(ip_parent, "LoadPlatform", i_info.PlatformFile);
 		}
 
-		// OnPlatformCommitted
-		internal static void bvh(eRPCommunicator.Impl* ip_parent, int i_id, long i_syncobject)
+		internal static void OnPlatformCommitted(eRPCommunicator.Impl* ip_parent, int i_id, long i_syncobject)
 		{
 			Report(ip_parent, "OnPlatformCommitted", string.Format("id {0}, sync object 0x{1:x}", i_id, i_syncobject));
 		}
 
-		// BringWindowToFront
-		internal static void buz(eRPCommunicator.Impl* ip_parent)
+		internal static void BringWindowToFront(eRPCommunicator.Impl* ip_parent)
 		{
 			Report(ip_parent, "BringWindowToFront", "main window");
 		}
 
-		// GetClientInfo: the client name the eRP server knows Magics by
-		internal static string bva(eRPCommunicator.Impl* ip_parent)
+		// The client name the eRP server knows Magics by
+		internal static string GetClientInfo(eRPCommunicator.Impl* ip_parent)
 		{
 			Report(ip_parent, "GetClientInfo", "Magics");
 			return "Magics";
 		}
 
-		// SelectParts
-		internal static void bvc(eRPCommunicator.Impl* ip_parent, List<Guid> i_guid_list)
+		internal static void SelectParts(eRPCommunicator.Impl* ip_parent, List<Guid> i_guid_list)
 		{
 			Report(ip_parent, "SelectParts", string.Join(", ", i_guid_list));
 		}
 
-		// SelectVirtualParts
-		internal static void bvd(eRPCommunicator.Impl* ip_parent, List<Guid> i_guid_list)
+		internal static void SelectVirtualParts(eRPCommunicator.Impl* ip_parent, List<Guid> i_guid_list)
 		{
 			Report(ip_parent, "SelectVirtualParts", string.Join(", ", i_guid_list));
 		}

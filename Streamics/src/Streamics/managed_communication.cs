@@ -83,45 +83,45 @@ namespace Streamics
 			{
 				public virtual void OnPartCommitted(int  i_id,string  i_guid,string  i_path,long  i_syncobject)
 				{
-					Streamics.Module1.bvb(this.mp_parent, i_id, i_guid, i_path, i_syncobject);
+					Streamics.Module1.OnPartCommitted(this.mp_parent, i_id, i_guid, i_path, i_syncobject);
 					// Keeps this object reachable until the forwarded call returns, because only
 					// the raw mp_parent pointer is passed on.
 					GC.KeepAlive(this);
 				}
 				public virtual void LoadParts(List<Nordeno.eRP.Magics.Communication.ServiceV90.PartInfo> i_part_list,Nordeno.eRP.Magics.Communication.ServiceV90.PartLoadSetting i_scene,Nordeno.eRP.Magics.Communication.ServiceV90.PartMemorySetting i_memory_mode)
 				{
-					Streamics.Module1.bve(this.mp_parent, i_part_list, i_scene, i_memory_mode);
+					Streamics.Module1.LoadParts(this.mp_parent, i_part_list, i_scene, i_memory_mode);
 					GC.KeepAlive(this);
 				}
 				public virtual void LoadPlatform(Nordeno.eRP.Magics.Communication.ServiceV90.PlatformInfo i_info)
 				{
-					Streamics.Module1.bvi(this.mp_parent, i_info);
+					Streamics.Module1.LoadPlatform(this.mp_parent, i_info);
 					GC.KeepAlive(this);
 				}
 				public virtual void OnPlatformCommitted(int  i_id,long  i_syncobject)
 				{
-					Streamics.Module1.bvh(this.mp_parent, i_id, i_syncobject);
+					Streamics.Module1.OnPlatformCommitted(this.mp_parent, i_id, i_syncobject);
 					GC.KeepAlive(this);
 				}
 				public virtual void BringWindowToFront()
 				{
-					Streamics.Module1.buz(this.mp_parent);
+					Streamics.Module1.BringWindowToFront(this.mp_parent);
 					GC.KeepAlive(this);
 				}
 				public virtual string  GetClientInfo()
 				{
-					string var_r = Streamics.Module1.bva(this.mp_parent);
+					string var_r = Streamics.Module1.GetClientInfo(this.mp_parent);
 					GC.KeepAlive(this);
 					return var_r;
 				}
 				public virtual void SelectParts(List<Guid> i_guid_list)
 				{
-					Streamics.Module1.bvc(this.mp_parent, i_guid_list);
+					Streamics.Module1.SelectParts(this.mp_parent, i_guid_list);
 					GC.KeepAlive(this);
 				}
 				public virtual void SelectVirtualParts(List<Guid> i_guid_list)
 				{
-					Streamics.Module1.bvd(this.mp_parent, i_guid_list);
+					Streamics.Module1.SelectVirtualParts(this.mp_parent, i_guid_list);
 					GC.KeepAlive(this);
 				}
 				/// <summary>

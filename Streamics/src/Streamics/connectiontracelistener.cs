@@ -1,6 +1,6 @@
 using System.Diagnostics;
 
-namespace o
+namespace Streamics
 {
     partial class ConnectionTraceListener : TraceListener
     {
@@ -13,4 +13,4 @@ namespace o
 
         }
     }
-}//namespace o
+}//namespace Streamics

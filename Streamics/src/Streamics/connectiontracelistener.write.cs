@@ -1,6 +1,6 @@
 using System;
 
-namespace o
+namespace Streamics
 {
     partial class ConnectionTraceListener
     {
@@ -17,4 +17,4 @@ namespace o
             Console.WriteLine(message);
         }
     }
-}//namespace o
+}//namespace Streamics
