@@ -110,9 +110,9 @@ namespace Streamics
 				}
 				public virtual string  GetClientInfo()
 				{
-					string var_r = Streamics.Module1.GetClientInfo(this.mp_parent);
+					string client_info = Streamics.Module1.GetClientInfo(this.mp_parent);
 					GC.KeepAlive(this);
-					return var_r;
+					return client_info;
 				}
 				public virtual void SelectParts(List<Guid> i_guid_list)
 				{
@@ -138,9 +138,9 @@ namespace Streamics
 				public Nordeno.eRP.Magics.Communication.eRPCommunicator op_MemberSelection()
 				{
 					// Acts as the -> operator and yields the communicator held by mp_erp_lib.
-					Nordeno.eRP.Magics.Communication.eRPCommunicator temp7 = this.mp_erp_lib.@get();
+					Nordeno.eRP.Magics.Communication.eRPCommunicator communicator = this.mp_erp_lib.@get();
 					GC.KeepAlive(this);
-					return temp7;
+					return communicator;
 				}
 				public void Destroy()
 				{

@@ -23,14 +23,13 @@ namespace msclr
 		}
 		public void reset(eRPCommunicator _new_ptr)
 		{
-			eRPCommunicator ptr0 = this.m_handle;
 			// A reference comparison, so resetting to the same object never disposes it.
-			if((object)ptr0 != (object)_new_ptr)
+			if((object)this.m_handle != (object)_new_ptr)
 			{
-				if((object)ptr0 != null)
+				if(this.m_handle != null)
 				{
 					// Objects that do not implement IDisposable are simply dropped.
-					IDisposable disposable = (object)ptr0 as IDisposable;
+					IDisposable disposable = this.m_handle as IDisposable;
 					if(disposable != null)
 					{
 						disposable.Dispose();
@@ -41,10 +40,9 @@ namespace msclr
 		}
 		private void release()
 		{
-			eRPCommunicator ptr0 = this.m_handle;
-			if((object)ptr0 != null)
+			if(this.m_handle != null)
 			{
-				IDisposable disposable = (object)ptr0 as IDisposable;
+				IDisposable disposable = this.m_handle as IDisposable;
 				if(disposable != null)
 				{
 					disposable.Dispose();
@@ -58,7 +56,7 @@ namespace msclr
 		[return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 		private bool valid()
 		{
-			return (object)this.m_handle != null;
+			return this.m_handle != null;
 		}
 		protected virtual void Dispose(bool disposing)
 		{

@@ -42,20 +42,18 @@ namespace Magics.BuildProcessors.Adapters
 
 		private unsafe void _DeleteTemporaryFiles()
 		{
-			std.vector_String_p._Myvec* @object = mp_temporary_files;
-			if (@object != null)
+			if (mp_temporary_files != null)
 			{
-				std.vector_String_p._Myvec* ptr = @object;
-				std.vector_String_p.Destruct(ptr);
+				std.vector_String_p.Destruct(mp_temporary_files);
 				// Destruct clears the vector's contents first, then the vector's own block is
 				// freed.
-				NativeMemory.Delete((void*)ptr, 24ul);
+				NativeMemory.Delete(mp_temporary_files, 24ul);
 			}
 		}
 
 		private void _Finalize()
 		{
-			((IDisposable)this).Dispose();
+			Dispose();
 		}
 
 		public void Show()

@@ -43,20 +43,19 @@ namespace Magics.BuildProcessors.c
 
         private void DestroyTemporaryFiles()
         {
-            std.vector_String_p._Myvec* temporary_files = this.mp_temporary_files;
             // A null pointer means there is no list to free.
-            if (temporary_files != null)
+            if (this.mp_temporary_files != null)
             {
                 // The vector's contents are destroyed before its own memory is released, because
                 // deleting it first would leave the contents unreachable.
-                std.vector_String_p.Destruct(temporary_files);
-                NativeMemory.Delete((void*)temporary_files, 24ul);
+                std.vector_String_p.Destruct(this.mp_temporary_files);
+                NativeMemory.Delete(this.mp_temporary_files, 24ul);
             }
         }
 
         private void DisposeFromFinalizer()
         {
-            ((IDisposable)this).Dispose();
+            this.Dispose();
         }
 
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
