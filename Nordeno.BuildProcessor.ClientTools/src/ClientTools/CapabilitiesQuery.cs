@@ -76,7 +76,7 @@ namespace Nordeno.BuildProcessor.ClientTools
                 inputParameters.Add(new ResourceActionParameter() { Name = "MmcfFileName", Value = MmcfFileName });
             }
 
-            var outputParameters = new ResourceActionOptions()
+            var actionOptions = new ResourceActionOptions()
             {
                 Action = "Get",
                 ResourceName = "Capabilities",
@@ -84,7 +84,7 @@ namespace Nordeno.BuildProcessor.ClientTools
                 LocalResource = true
             };
 
-            _result = _control.ExecuteAction(outputParameters);
+            _result = _control.ExecuteAction(actionOptions);
         }
 
         private void EnsureExecuted()

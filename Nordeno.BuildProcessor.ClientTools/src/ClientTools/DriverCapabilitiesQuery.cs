@@ -59,7 +59,7 @@ namespace Nordeno.BuildProcessor.ClientTools
         private static bool? AreCapabilitiesSupported(IEnumerable<Property> properties)
         {
             var property = properties.FirstOrDefault(
-                p => StringComparer.OrdinalIgnoreCase.Equals(p.Name, "BP.Capabilities"));
+                p => StringComparer.OrdinalIgnoreCase.Equals(p.Name, KnownDriverPropertyName.Capabilities));
             if (property != null)
             {
                 return Convert.ToBoolean(property.Value, CultureInfo.InvariantCulture);
@@ -122,7 +122,7 @@ namespace Nordeno.BuildProcessor.ClientTools
         private IEnumerable<DriverCapabilitiesResultItem> GetCapabilitiesFromBP(Queue queue)
         {
             var itemByType = RequestItems.Where(
-                i => i.SupportedVersions.Contains("http://schemas.nordeno.com/BuildProcessor/2016"))
+                i => i.SupportedVersions.Contains(KnownDriverCapabilitiesVersion.Schema2016))
                 .ToDictionary(i => i.ItemType, i => i);
 
             var capabilitiesQuery = new CapabilitiesQuery(queue)
@@ -144,7 +144,7 @@ namespace Nordeno.BuildProcessor.ClientTools
                     {
                         yield return CreateResultItemFromStream(
                             itemByType[DriverCapabilitiesItemType.Capabilities],
-                            "http://schemas.nordeno.com/BuildProcessor/2016",
+                            KnownDriverCapabilitiesVersion.Schema2016,
                             content);
                     }
                 }
@@ -154,7 +154,7 @@ namespace Nordeno.BuildProcessor.ClientTools
                     {
                         yield return CreateResultItemFromStream(
                             itemByType[DriverCapabilitiesItemType.PrivateCapabilities],
-                            "http://schemas.nordeno.com/BuildProcessor/2016",
+                            KnownDriverCapabilitiesVersion.Schema2016,
                             content);
                     }
                 }
@@ -244,7 +244,7 @@ namespace Nordeno.BuildProcessor.ClientTools
                     // produce no result item. Any ItemType other than these two throws.
                     if (requestItem.SupportedVersions != null
                         && requestItem.SupportedVersions.Contains(
-                               "http://schemas.nordeno.com/BuildProcessor/2016"))
+                               KnownDriverCapabilitiesVersion.Schema2016))
                     {
                         driverIssue = new DriverIssue
                         {
@@ -258,7 +258,7 @@ namespace Nordeno.BuildProcessor.ClientTools
                         var resultItem = new DriverCapabilitiesResultItem
                         {
                             ItemType = requestItem.ItemType,
-                            Version = "http://schemas.nordeno.com/BuildProcessor/2016",
+                            Version = KnownDriverCapabilitiesVersion.Schema2016,
                             OutputPath = requestItem.OutputPath
                         };
                         resultItems.Add(resultItem);
