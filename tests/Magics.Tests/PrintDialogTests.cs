@@ -3,7 +3,7 @@ using System.IO;
 using MagicsCore;
 using Xunit;
 using AdaptersShower = Magics.BuildProcessors.Adapters.PrintDialogShower;
-using CShower = Magics.BuildProcessors.c.PrintDialogShower;
+using InputOnlyShower = Magics.BuildProcessors.PrintDialogShower;
 
 namespace Magics.Tests
 {
@@ -45,9 +45,9 @@ namespace Magics.Tests
         }
 
         [Fact]
-        public void C_ProvidesTheInput_DisposeDeletesIt()
+        public void InputOnly_ProvidesTheInput_DisposeDeletesIt()
         {
-            var shower = new CShower(TestQueues.Native, mp_data_set, "Job", "Title", m_folder);
+            var shower = new InputOnlyShower(TestQueues.Native, mp_data_set, "Job", "Title", m_folder);
             shower.Show();
 
             var input = Assert.Single(Directory.GetFiles(m_folder, "*.input"));
@@ -61,7 +61,7 @@ namespace Magics.Tests
         public void AFormatMagicsDoesNotProduce_IsLeftUnhandled()
         {
             new AdaptersShower(TestQueues.Emulated, mp_data_set, "Job", "Title", m_folder).Show();
-            new CShower(TestQueues.Emulated, mp_data_set, "Job", "Title", m_folder).Show();
+            new InputOnlyShower(TestQueues.Emulated, mp_data_set, "Job", "Title", m_folder).Show();
 
             Assert.Empty(Directory.GetFiles(m_folder));
         }

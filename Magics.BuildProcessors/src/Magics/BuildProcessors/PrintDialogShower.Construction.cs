@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace Magics.BuildProcessors.c
+namespace Magics.BuildProcessors
 {
     internal unsafe partial class PrintDialogShower
     {

@@ -1,7 +1,7 @@
 using System;
 using Print3d;
 
-namespace Magics.BuildProcessors.c
+namespace Magics.BuildProcessors
 {
     internal unsafe partial class PrintDialogShower : IDisposable
     {
