@@ -11,7 +11,7 @@ namespace vc.cppcli.attributes.c
         /// <summary>
         /// The argument is not stored; only the attribute's presence matters.
         /// </summary>
-        public CppInlineNamespaceAttribute(string A_0)
+        public CppInlineNamespaceAttribute(string name)
             : base()
         {
 
