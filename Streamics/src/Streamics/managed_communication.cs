@@ -138,7 +138,7 @@ namespace Streamics
 				public Nordeno.eRP.Magics.Communication.eRPCommunicator op_MemberSelection()
 				{
 					// Acts as the -> operator and yields the communicator held by mp_erp_lib.
-					Nordeno.eRP.Magics.Communication.eRPCommunicator communicator = this.mp_erp_lib.@get();
+					Nordeno.eRP.Magics.Communication.eRPCommunicator communicator = this.mp_erp_lib.get();
 					GC.KeepAlive(this);
 					return communicator;
 				}

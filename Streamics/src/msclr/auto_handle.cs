@@ -16,7 +16,7 @@ namespace msclr
 			this.m_handle = null;
 			
 		}
-		public eRPCommunicator @get()
+		public eRPCommunicator get()
 		{
 			return this.m_handle;
 			
