@@ -1565,7 +1565,7 @@ internal partial class Module1
         return r;
     }
 
-    internal unsafe static void* @new(ulong __unnamed000, void* _Where, o.__clr_placement_new_t __unnamed002)
+    internal unsafe static void* @new(ulong __unnamed000, void* _Where, Streamics.__clr_placement_new_t __unnamed002)
     {
         return _Where;
     }
