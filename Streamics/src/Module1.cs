@@ -963,17 +963,17 @@ internal partial class Module1
         return r;
     }
 
-    internal unsafe static std.hb* Assign(std.hb* r, std.hb* A_0)
+    internal unsafe static std.hb* Assign(std.hb* r, std.hb* other)
     {
         return r;
     }
 
-    internal unsafe static std.gy* Assign(std.gy* r, std.gy* A_0)
+    internal unsafe static std.gy* Assign(std.gy* r, std.gy* other)
     {
         return r;
     }
 
-    internal unsafe static std.gu* Assign(std.gu* r, std.gu* A_0)
+    internal unsafe static std.gu* Assign(std.gu* r, std.gu* other)
     {
         return r;
     }
@@ -1050,9 +1050,9 @@ internal partial class Module1
     /// The non-const iterator is passed as the const kind, so both must share one layout for this
     /// assignment to hold.
     /// </summary>
-    internal unsafe static MStlIteratorFeatureFeature* Assign(MStlIteratorFeatureFeature* r, MStlIteratorFeatureFeature* A_0)
+    internal unsafe static MStlIteratorFeatureFeature* Assign(MStlIteratorFeatureFeature* r, MStlIteratorFeatureFeature* other)
     {
-        FeatureIteratorAssign((MStlIteratorFeatureFeatureConst*)r, (MStlIteratorFeatureFeatureConst*)A_0);
+        FeatureIteratorAssign((MStlIteratorFeatureFeatureConst*)r, (MStlIteratorFeatureFeatureConst*)other);
         return r;
     }
 
@@ -1073,9 +1073,9 @@ internal partial class Module1
     /// <summary>
     /// The iterator is a single 8-byte value, so copying those bytes is the whole assignment.
     /// </summary>
-    internal unsafe static MStlIteratorSurfaceTriangleConst* Assign(MStlIteratorSurfaceTriangleConst* r, MStlIteratorSurfaceTriangleConst* A_0)
+    internal unsafe static MStlIteratorSurfaceTriangleConst* Assign(MStlIteratorSurfaceTriangleConst* r, MStlIteratorSurfaceTriangleConst* other)
     {
-        *(long*)r = *(long*)A_0;
+        *(long*)r = *(long*)other;
         return r;
     }
 
@@ -1140,14 +1140,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Bit 0 of A_0 selects the mode. When it is set, the object is destroyed and then freed, with
-    /// 224 passed as the size. When it is clear, the object is only destroyed and the memory stays
-    /// with its owner. r is returned in both cases.
+    /// Bit 0 of deleteFlags selects the mode. When it is set, the object is destroyed and then
+    /// freed, with 224 passed as the size. When it is clear, the object is only destroyed and the
+    /// memory stays with its owner. r is returned in both cases.
     /// </summary>
-    internal unsafe static void* DeleteOrderedPartInfo(Streamics.eRPOrderedPartInfo* r, uint A_0)
+    internal unsafe static void* DeleteOrderedPartInfo(Streamics.eRPOrderedPartInfo* r, uint deleteFlags)
     {
         OrderedPartInfoDestroy(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 224ul);
         }
@@ -1157,9 +1157,9 @@ internal partial class Module1
     /// <summary>
     /// Only the first 4 bytes, one int, are copied.
     /// </summary>
-    internal unsafe static Streamics.eRPQuotedPartInfo* AssignQuotedPartInfo(Streamics.eRPQuotedPartInfo* r, Streamics.eRPQuotedPartInfo* A_0)
+    internal unsafe static Streamics.eRPQuotedPartInfo* AssignQuotedPartInfo(Streamics.eRPQuotedPartInfo* r, Streamics.eRPQuotedPartInfo* other)
     {
-        *(int*)r = *(int*)A_0;
+        *(int*)r = *(int*)other;
         return r;
     }
 
@@ -1178,27 +1178,27 @@ internal partial class Module1
         LabelTagSetDestroy((std.mn*)r);
     }
 
-    internal unsafe static Streamics.LabelTagSet* MoveConstructLabelTagSet(Streamics.LabelTagSet* r, Streamics.LabelTagSet* A_0)
+    internal unsafe static Streamics.LabelTagSet* MoveConstructLabelTagSet(Streamics.LabelTagSet* r, Streamics.LabelTagSet* other)
     {
-        LabelTagSetMoveConstruct((std.mn*)r, (std.mn*)A_0);
+        LabelTagSetMoveConstruct((std.mn*)r, (std.mn*)other);
         return r;
     }
 
-    internal unsafe static Streamics.LabelTagSet* CopyConstructLabelTagSet(Streamics.LabelTagSet* r, Streamics.LabelTagSet* A_0)
+    internal unsafe static Streamics.LabelTagSet* CopyConstructLabelTagSet(Streamics.LabelTagSet* r, Streamics.LabelTagSet* other)
     {
-        LabelTagSetConstruct((std.mn*)r, (std.mn*)A_0);
+        LabelTagSetConstruct((std.mn*)r, (std.mn*)other);
         return r;
     }
 
-    internal unsafe static Streamics.LabelTagSet* AssignLabelTagSet(Streamics.LabelTagSet* r, Streamics.LabelTagSet* A_0)
+    internal unsafe static Streamics.LabelTagSet* AssignLabelTagSet(Streamics.LabelTagSet* r, Streamics.LabelTagSet* other)
     {
-        LabelTagSetAssign((std.mn*)r, (std.mn*)A_0);
+        LabelTagSetAssign((std.mn*)r, (std.mn*)other);
         return r;
     }
 
-    internal unsafe static Streamics.LabelTagSet* MoveAssignLabelTagSet(Streamics.LabelTagSet* r, Streamics.LabelTagSet* A_0)
+    internal unsafe static Streamics.LabelTagSet* MoveAssignLabelTagSet(Streamics.LabelTagSet* r, Streamics.LabelTagSet* other)
     {
-        LabelTagSetMoveAssign((std.mn*)r, (std.mn*)A_0);
+        LabelTagSetMoveAssign((std.mn*)r, (std.mn*)other);
         return r;
     }
 
@@ -1444,12 +1444,12 @@ internal partial class Module1
         return *(int*)r;
     }
 
-    internal unsafe static std.np* Assign(std.np* r, std.np* A_0)
+    internal unsafe static std.np* Assign(std.np* r, std.np* other)
     {
         return r;
     }
 
-    internal unsafe static std.nt* Assign(std.nt* r, std.nt* A_0)
+    internal unsafe static std.nt* Assign(std.nt* r, std.nt* other)
     {
         return r;
     }
@@ -1459,12 +1459,12 @@ internal partial class Module1
         SeparatorDestroy((std.mq*)r);
     }
 
-    internal unsafe static std.mr* Assign(std.mr* r, std.mr* A_0)
+    internal unsafe static std.mr* Assign(std.mr* r, std.mr* other)
     {
         return r;
     }
 
-    internal unsafe static std.ri* Assign(std.ri* r, std.ri* A_0)
+    internal unsafe static std.ri* Assign(std.ri* r, std.ri* other)
     {
         return r;
     }
@@ -1472,17 +1472,17 @@ internal partial class Module1
     /// <summary>
     /// Same flag rule as DeleteOrderedPartInfo, with 96 passed as the size to free.
     /// </summary>
-    internal unsafe static void* DeleteLabelTag(Streamics.LabelTag* r, uint A_0)
+    internal unsafe static void* DeleteLabelTag(Streamics.LabelTag* r, uint deleteFlags)
     {
         LabelTagDestroy(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 96ul);
         }
         return r;
     }
 
-    internal unsafe static std.qk* Assign(std.qk* r, std.qk* A_0)
+    internal unsafe static std.qk* Assign(std.qk* r, std.qk* other)
     {
         return r;
     }
@@ -1490,10 +1490,10 @@ internal partial class Module1
     /// <summary>
     /// Same flag rule, with 32 passed as the size; the string is destroyed before any free.
     /// </summary>
-    internal unsafe static void* DeleteString(std.dn* r, uint A_0)
+    internal unsafe static void* DeleteString(std.dn* r, uint deleteFlags)
     {
         StringDestroy(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 32ul);
         }
@@ -1555,10 +1555,10 @@ internal partial class Module1
     /// <summary>
     /// Same flag rule. bsv runs before the memory is released, with 40 passed as the size.
     /// </summary>
-    internal unsafe static void* DeleteCommunicatorImpl(Streamics.eRPCommunicator.Impl* r, uint A_0)
+    internal unsafe static void* DeleteCommunicatorImpl(Streamics.eRPCommunicator.Impl* r, uint deleteFlags)
     {
         bsv(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 40ul);
         }
@@ -1589,16 +1589,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// A_0 is read both as the root slot and as the Impl, so the communication root must sit at
-    /// offset 0 of Impl. Failures are swallowed and 0 is returned either way. After a failure the
-    /// root keeps its previous target, which is why CollectPartList checks it with
+    /// The impl pointer is read both as the root slot and as the Impl, so the communication root
+    /// must sit at offset 0 of Impl. Failures are swallowed and 0 is returned either way. After a
+    /// failure the root keeps its previous target, which is why CollectPartList checks it with
     /// PeekCommunication before use.
     /// </summary>
-    internal unsafe static uint CreateManagedCommunication(void* A_0)
+    internal unsafe static uint CreateManagedCommunication(void* impl)
     {
         try
         {
-            SetCommunication((msclr.xo*)A_0, new Streamics.eRPCommunicator.Impl.ManagedCommunication((Streamics.eRPCommunicator.Impl*)A_0));
+            SetCommunication((msclr.xo*)impl, new Streamics.eRPCommunicator.Impl.ManagedCommunication((Streamics.eRPCommunicator.Impl*)impl));
         }
         catch (System.Exception)
         {
@@ -1720,27 +1720,27 @@ internal partial class Module1
     /// <summary>
     /// Same flag rule, with 16 passed as the size.
     /// </summary>
-    internal unsafe static void* DeleteNativeImpl(Streamics.NativeImpl* r, uint A_0)
+    internal unsafe static void* DeleteNativeImpl(Streamics.NativeImpl* r, uint deleteFlags)
     {
         NativeImplDestroy(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 16ul);
         }
         return r;
     }
 
-    internal unsafe static std.yh* Assign(std.yh* r, std.yh* A_0)
+    internal unsafe static std.yh* Assign(std.yh* r, std.yh* other)
     {
         return r;
     }
 
-    internal unsafe static std.yk* Assign(std.yk* r, std.yk* A_0)
+    internal unsafe static std.yk* Assign(std.yk* r, std.yk* other)
     {
         return r;
     }
 
-    internal unsafe static std.yn* Assign(std.yn* r, std.yn* A_0)
+    internal unsafe static std.yn* Assign(std.yn* r, std.yn* other)
     {
         return r;
     }
@@ -1779,10 +1779,10 @@ internal partial class Module1
     /// <summary>
     /// Same flag rule, with 64 passed as the size.
     /// </summary>
-    internal unsafe static void* DeleteLogProperty(TeldaVel.Common.Logging.Property* r, uint A_0)
+    internal unsafe static void* DeleteLogProperty(TeldaVel.Common.Logging.Property* r, uint deleteFlags)
     {
         LogPropertyDestroy(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 64ul);
         }
@@ -1792,10 +1792,10 @@ internal partial class Module1
     /// <summary>
     /// Same flag rule. bsn runs first, and 344 is passed as the size.
     /// </summary>
-    internal unsafe static void* DeleteCommitPartInfo(Streamics.CommitPartInfo* r, uint A_0)
+    internal unsafe static void* DeleteCommitPartInfo(Streamics.CommitPartInfo* r, uint deleteFlags)
     {
         bsn(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 344ul);
         }
@@ -1805,10 +1805,10 @@ internal partial class Module1
     /// <summary>
     /// Same flag rule, with 88 passed as the size.
     /// </summary>
-    internal unsafe static void* DeleteRevisionRelation(Streamics.RevisionRelation* r, uint A_0)
+    internal unsafe static void* DeleteRevisionRelation(Streamics.RevisionRelation* r, uint deleteFlags)
     {
         RevisionRelationDestroy(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 88ul);
         }
@@ -1818,10 +1818,10 @@ internal partial class Module1
     /// <summary>
     /// Same flag rule, with 64 passed as the size.
     /// </summary>
-    internal unsafe static void* DeleteSplitEntry(std.zp* r, uint A_0)
+    internal unsafe static void* DeleteSplitEntry(std.zp* r, uint deleteFlags)
     {
         SplitEntryDestroy(r);
-        if ((A_0 & 1u) != 0u)
+        if ((deleteFlags & 1u) != 0u)
         {
             delete(r, 64ul);
         }
@@ -2121,7 +2121,7 @@ internal partial class Module1
     /// unloads.
     /// </summary>
     [System.Security.SecurityCritical, System.Runtime.ConstrainedExecution.PrePrepareMethod, System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
-    internal static void DomainUnload(object A_0, System.EventArgs A_1)
+    internal static void DomainUnload(object sender, System.EventArgs e)
     {
         if (Initialized != 0 && System.Threading.Interlocked.Exchange(ref Uninitialized, 1) == 0)
         {
