@@ -2303,7 +2303,7 @@ internal partial class Module1
     internal static bool IsLockCreated()
     {
         int result;
-        if (byc() == null)
+        if (GetLockObject() == null)
         {
             result = 0;
         }
@@ -2350,13 +2350,13 @@ internal partial class Module1
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal static void EnterLock()
     {
-        System.Threading.Monitor.Enter(byc());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
 
     [System.Security.SecurityCritical, System.Diagnostics.DebuggerStepThrough]
     internal static void ExitLock()
     {
-        System.Threading.Monitor.Exit(byc());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
 
     /// <summary>
@@ -2422,9 +2422,9 @@ internal partial class Module1
         if (InitializeLock() == __left2right_check)
         {
             System.IntPtr list = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            bjj = (delegate*<void>*)EncodePointer(list.ToPointer());
-            bjn = bjj;
-            bjk = 32ul;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(list.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32ul;
             result = 1;
         }
         return result;

@@ -976,10 +976,10 @@ internal unsafe partial class Module1
     [SecurityCritical]
     internal static void DomainUnload(object sender, EventArgs e)
     {
-        // The exchange on abf makes the body run at most once even if unload is raised several
-        // times. The abk counter ensures final teardown runs only when the last user decrements it
-        // to zero.
-        if (abl != 0 && Interlocked.Exchange(ref abf, 1) == 0)
+        // The exchange on Uninitialized makes the body run at most once even if unload is raised
+        // several times. The abk counter ensures final teardown runs only when the last user
+        // decrements it to zero.
+        if (Initialized != 0 && Interlocked.Exchange(ref Uninitialized, 1) == 0)
         {
             bool num = Interlocked.Decrement(ref abk) == 0;
             CallAppExitCallbacks();
@@ -1121,9 +1121,9 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static ValueType GetLockHandle()
     {
-        if (abz != 0)
+        if (LockHandle != 0)
         {
-            IntPtr value = new IntPtr(abz);
+            IntPtr value = new IntPtr(LockHandle);
             return (ValueType)GCHandle.FromIntPtr(value);
         }
 
@@ -1134,7 +1134,7 @@ internal unsafe partial class Module1
     [SecurityCritical]
     internal static void SetLockObject(object value)
     {
-        abz = 0L;
+        LockHandle = 0L;
         atz(value);
     }
 
@@ -1143,7 +1143,7 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        if (aua() == null)
+        if (GetLockObject() == null)
         {
             return false;
         }
@@ -1160,18 +1160,18 @@ internal unsafe partial class Module1
         if (!IsLockInitialized())
         {
             SetLockObject(new object());
-            aca = 0;
+            LockRefCount = 0;
         }
 
-        aca++;
+        LockRefCount++;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ReleaseLockRef()
     {
-        aca--;
-        if (aca == 0)
+        LockRefCount--;
+        if (LockRefCount == 0)
         {
             aub();
         }
@@ -1181,14 +1181,14 @@ internal unsafe partial class Module1
     [DebuggerStepThrough]
     internal static void EnterLock()
     {
-        Monitor.Enter(aua());
+        Monitor.Enter(GetLockObject());
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static void ExitLock()
     {
-        Monitor.Exit(aua());
+        Monitor.Exit(GetLockObject());
     }
 
     /// <summary>
@@ -1253,9 +1253,9 @@ internal unsafe partial class Module1
             // pointer is stored encoded and must be decoded before use; end starts equal to begin,
             // meaning the list is empty.
             IntPtr intPtr = Marshal.AllocHGlobal(256);
-            abx = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
-            acb = abx;
-            aby = 32uL;
+            __onexitbegin_m = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32uL;
             result = 1;
         }
 
