@@ -202,7 +202,7 @@ internal partial class Module1
     internal static unsafe void DeallocateNodes(eh* self, ek* _Ptr, System.UInt64 _Count)
     {
         // Each node takes 80 bytes, so _Count nodes are released as _Count * 80 bytes.
-        bpe(_Ptr, _Count, 80);
+        DeallocateElements(_Ptr, _Count, 80);
     }
 
     internal static unsafe ep* InitNodeIterator(ep* self, ek* _Pnode, en* _Plist)
@@ -252,7 +252,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 32);
+            DeallocateElements(self, 1, 32);
         }
     }
 
@@ -260,7 +260,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 40);
+            DeallocateElements(self, 1, 40);
         }
     }
 
@@ -268,7 +268,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 
@@ -276,7 +276,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 32);
+            DeallocateElements(self, 1, 32);
         }
     }
 
@@ -284,7 +284,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 
@@ -292,7 +292,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 32);
+            DeallocateElements(self, 1, 32);
         }
     }
 
@@ -300,7 +300,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 
@@ -308,7 +308,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 32);
+            DeallocateElements(self, 1, 32);
         }
     }
 
@@ -316,7 +316,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 
@@ -324,7 +324,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 32);
+            DeallocateElements(self, 1, 32);
         }
     }
 
@@ -332,7 +332,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 32);
+            DeallocateElements(self, 1, 32);
         }
     }
 
@@ -340,7 +340,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 40);
+            DeallocateElements(self, 1, 40);
         }
     }
 
@@ -348,7 +348,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 
@@ -356,7 +356,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 32);
+            DeallocateElements(self, 1, 32);
         }
     }
 
@@ -364,7 +364,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 
@@ -372,7 +372,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 
@@ -380,13 +380,13 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 
     internal static unsafe void DeallocateNodeEi(ei* self, ek* _Pnode)
     {
-        bpe(_Pnode, 1, 80);
+        DeallocateElements(_Pnode, 1, 80);
     }
 
     internal static unsafe void delete(void* block, void* place)
@@ -564,7 +564,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateResins(ic* self, PrintConsumptionEstimation.Resin* _Ptr, System.UInt64 _Count)
     {
-        bpe(_Ptr, _Count, 64);
+        DeallocateElements(_Ptr, _Count, 64);
     }
 
     internal static unsafe PrintConsumptionEstimation.Resin* ResinAddress(PrintConsumptionEstimation.Resin* _Ptr)
@@ -1051,7 +1051,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateLs(ls* self)
     {
-        bpe((void*)*(System.Int64*)self, 1, 72);
+        DeallocateElements((void*)*(System.Int64*)self, 1, 72);
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1085,12 +1085,12 @@ internal partial class Module1
 
     internal static unsafe void DeallocateLn(ln* self, Block16Sigma* _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 16);
+        DeallocateElements((void*)_Ptr, _Count, 16);
     }
 
     internal static unsafe void DeallocateProcessors(lv* self, Print3DProcessor* _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 104);
+        DeallocateElements((void*)_Ptr, _Count, 104);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1101,12 +1101,12 @@ internal partial class Module1
 
     internal static unsafe void DeallocateKz(kz* self)
     {
-        bpe((void*)*(System.Int64*)self, 1, 56u);
+        DeallocateElements((void*)*(System.Int64*)self, 1, 56u);
     }
 
     internal static unsafe void DeallocateLd(ld* self)
     {
-        bpe((void*)*(System.Int64*)self, 1, 56u);
+        DeallocateElements((void*)*(System.Int64*)self, 1, 56u);
     }
 
     [System.Security.SecuritySafeCritical]
@@ -1124,7 +1124,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateLl(ll* self)
     {
-        bpe((void*)*(System.Int64*)self, 1, 56);
+        DeallocateElements((void*)*(System.Int64*)self, 1, 56);
     }
 
     internal static unsafe lz* CastLo(lo* self)
@@ -1138,12 +1138,12 @@ internal partial class Module1
 
     internal static unsafe void DeallocateLy(ly* self, byte* _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 1);
+        DeallocateElements((void*)_Ptr, _Count, 1);
     }
 
     internal static unsafe void DeallocateMa(ma* self, cg* _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 32);
+        DeallocateElements((void*)_Ptr, _Count, 32);
     }
 
     internal static unsafe void RangeAssignParts(Block24Zeta* self, MagicsCore.Part** _First, MagicsCore.Part** _Last)
@@ -1152,7 +1152,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateParts(lz* self, MagicsCore.Part** _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 8);
+        DeallocateElements((void*)_Ptr, _Count, 8);
     }
 
     internal static unsafe kw* InitKwIterator(kw* self, kx* _Pnode, ky* _Plist)
@@ -1181,22 +1181,22 @@ internal partial class Module1
 
     internal static unsafe void DeallocateMb(mb* self, lq* _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 72);
+        DeallocateElements((void*)_Ptr, _Count, 72);
     }
 
     internal static unsafe void DeallocateMc(mc* self, kx* _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 56);
+        DeallocateElements((void*)_Ptr, _Count, 56);
     }
 
     internal static unsafe void DeallocateMd(md* self, lb* _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 56);
+        DeallocateElements((void*)_Ptr, _Count, 56);
     }
 
     internal static unsafe void DeallocateMe(me* self, lj* _Ptr, System.UInt64 _Count)
     {
-        bpe((void*)_Ptr, _Count, 56);
+        DeallocateElements((void*)_Ptr, _Count, 56);
     }
 
     internal static unsafe Block16Sigma* CastJx(Block16Sigma* _Ptr)
@@ -1253,7 +1253,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 48);
+            DeallocateElements(self, 1, 48);
         }
     }
 
@@ -1261,7 +1261,7 @@ internal partial class Module1
     {
         if (_Dealloc)
         {
-            bpe(self, 1, 24);
+            DeallocateElements(self, 1, 24);
         }
     }
 }

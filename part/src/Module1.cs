@@ -480,27 +480,27 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void SetComponentVersion(std.bl* i_version_message)
     {
-        string text = aco(i_version_message);
-        GetTelemetryClient((msclr.bo*)acr()).Context.Component.Version = text;
+        string text = ToManagedString(i_version_message);
+        GetTelemetryClient((msclr.bo*)GetTelemetryClientHandle()).Context.Component.Version = text;
     }
 
     internal static void FlushTelemetry()
     {
-        GetTelemetryClient((msclr.bo*)acr()).Flush();
+        GetTelemetryClient((msclr.bo*)GetTelemetryClientHandle()).Flush();
     }
 
     internal static void TrackExceptionMessage(std.bl* i_track_message)
     {
         // The message is wrapped in a fresh Exception that is never thrown, so the reported item
         // carries the text but no stack trace.
-        ExceptionTelemetry item = new ExceptionTelemetry(new Exception(aco(i_track_message)));
-        GetTelemetryClient((msclr.bo*)acr()).TrackException(item);
+        ExceptionTelemetry item = new ExceptionTelemetry(new Exception(ToManagedString(i_track_message)));
+        GetTelemetryClient((msclr.bo*)GetTelemetryClientHandle()).TrackException(item);
     }
 
     internal static void TrackFeature(std.bl* i_feature, std.bl* i_sub_feature)
     {
-        string feature = aco(i_feature);
-        string text = aco(i_sub_feature);
+        string feature = ToManagedString(i_feature);
+        string text = ToManagedString(i_sub_feature);
         EventTelemetry telemetry = new EventTelemetry
         {
             Name = feature
@@ -508,14 +508,14 @@ internal unsafe partial class Module1
         // Properties.Add throws on a duplicate key; the dictionary is new here, so "SubFeature"
         // cannot collide.
         telemetry.Properties.Add("SubFeature", text);
-        GetTelemetryClient((msclr.bo*)acr()).TrackEvent(telemetry);
+        GetTelemetryClient((msclr.bo*)GetTelemetryClientHandle()).TrackEvent(telemetry);
     }
 
     internal static void TrackFeatureValue(std.bl* i_feature, std.bl* i_sub_feature, std.bl* i_value_name, int i_value)
     {
-        string feature = aco(i_feature);
-        string text = aco(i_sub_feature);
-        string text2 = aco(i_value_name);
+        string feature = ToManagedString(i_feature);
+        string text = ToManagedString(i_sub_feature);
+        string text2 = ToManagedString(i_value_name);
         EventTelemetry telemetry = new EventTelemetry
         {
             Name = feature
@@ -524,7 +524,7 @@ internal unsafe partial class Module1
         // If the value name equals "SubFeature", this Add throws because that key was just added.
         // The integer is stored as its decimal string, e.g. 42 becomes "42".
         telemetry.Properties.Add(text2, i_value.ToString());
-        GetTelemetryClient((msclr.bo*)acr()).TrackEvent(telemetry);
+        GetTelemetryClient((msclr.bo*)GetTelemetryClientHandle()).TrackEvent(telemetry);
     }
 
     /// <summary>
@@ -675,7 +675,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void Deallocate(std.ew* self, Statistic.TraceValue* _Ptr, ulong _Count)
     {
-        aci(_Ptr, _Count, 64uL);
+        DeallocateElements(_Ptr, _Count, 64uL);
     }
 
     internal static std.fd* CopyIterator(std.fc* self, std.fd* result)
@@ -687,13 +687,13 @@ internal unsafe partial class Module1
     internal static void Deallocate(std.fg* self, std.bl* _Ptr, ulong _Count)
     {
         // Element size here is 32 bytes.
-        aci(_Ptr, _Count, 32uL);
+        DeallocateElements(_Ptr, _Count, 32uL);
     }
 
     internal static void FreeHead(std.fk* self)
     {
         // Frees a single 72-byte node.
-        aci(*(void**)self, 1uL, 72uL);
+        DeallocateElements(*(void**)self, 1uL, 72uL);
     }
 
     internal static void Destroy(std.fl* value)
@@ -710,7 +710,7 @@ internal unsafe partial class Module1
 
     internal static void Deallocate(std.fo* self, std.fi* _Ptr, ulong _Count)
     {
-        aci(_Ptr, _Count, 72uL);
+        DeallocateElements(_Ptr, _Count, 72uL);
     }
 
     /// <summary>
@@ -775,7 +775,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void FreeHeader(boost.multi_index.detail.fx* self)
     {
-        aci(*(void**)self, 1uL, 112uL);
+        DeallocateElements(*(void**)self, 1uL, 112uL);
     }
 
     internal static void Destroy(boost.multi_index.detail.fy* value)
@@ -784,12 +784,12 @@ internal unsafe partial class Module1
 
     internal static void DeallocateNode(boost.multi_index.detail.fw* self, boost.multi_index.detail.fv* node)
     {
-        aci(node, 1uL, 112uL);
+        DeallocateElements(node, 1uL, 112uL);
     }
 
     internal static void DeallocateNode(boost.multi_index.fr* self, boost.multi_index.detail.fv* x)
     {
-        aci(x, 1uL, 112uL);
+        DeallocateElements(x, 1uL, 112uL);
     }
 
     [SpecialName]
@@ -810,7 +810,7 @@ internal unsafe partial class Module1
 
     internal static void FreeNode(std.fk* self, std.fi* _Pnode)
     {
-        aci(_Pnode, 1uL, 72uL);
+        DeallocateElements(_Pnode, 1uL, 72uL);
     }
 
     internal static sbyte* Find(sbyte* _First, sbyte* _Last, sbyte* _Val)
