@@ -85,18 +85,18 @@ internal partial class Module1
         switch (_Order)
         {
             case memory_order.memory_order_relaxed:
-                previous = dmo(_Tgt, negated);
+                previous = AtomicFetchAddRelaxed(_Tgt, negated);
                 break;
             case memory_order.memory_order_consume:
             case memory_order.memory_order_acquire:
-                previous = dmp(_Tgt, negated);
+                previous = AtomicFetchAddAcquire(_Tgt, negated);
                 break;
             case memory_order.memory_order_release:
-                previous = dmq(_Tgt, negated);
+                previous = AtomicFetchAddRelease(_Tgt, negated);
                 break;
             case memory_order.memory_order_acq_rel:
             case memory_order.memory_order_seq_cst:
-                previous = dmn(_Tgt, negated);
+                previous = AtomicFetchAddSeqCst(_Tgt, negated);
                 break;
             default:
                 // An order value outside the enumeration leaves the target untouched and reports 0
@@ -112,7 +112,7 @@ internal partial class Module1
     {
         // A count of 0 reports false without decrementing; -1 reports true without decrementing;
         // any other value is decremented once with sequentially consistent ordering.
-        System.Int32 count = (System.Int32)bph((System.UInt32*)self, memory_order.memory_order_relaxed);
+        System.Int32 count = (System.Int32)AtomicLoad((System.UInt32*)self, memory_order.memory_order_relaxed);
         System.Boolean result;
         if (count == 0)
         {
